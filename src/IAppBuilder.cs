@@ -1,0 +1,4 @@
+namespace Garretor.App;
+
+/// <summary>アプリケーション ビルダー。</summary>
+public interface IAppBuilder;
